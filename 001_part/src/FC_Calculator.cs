@@ -1,6 +1,6 @@
-public class FC_Calculator
+public partial class FC_Calculator
 {
-    public static (double mean, double variance) Calculate_FC(int N, double confidenceLevel)
+    public static (double mean, double variance) Calculate_MeanVariance(int N, double confidenceLevel)
     {
         // Calculate values based on N
         double mean = N * 0.6;

@@ -1,7 +1,7 @@
 using System;
 using System.IO;
 
-public class RunStress
+public partial class RunStress
 {
     public static void Run()
     {

@@ -1,8 +1,8 @@
 using System;
 
-public class StressCalculator
+public partial class StressCalculator
 {
-    public static double ST_test(double[] de, double[] dv)
+    public static double ST_distance(double[] de, double[] dv)
     {
         // Compute the difference between elements of 'de' and 'dv'
         double result = 0;

@@ -1,6 +1,6 @@
 using System;
 
-public class FC_Calculator
+public partial class FC_Calculator
 {
     /// <summary>
     /// N and confidenceLevel are never read; the result is always the fixed pair 1.62 and its
@@ -16,9 +16,9 @@ public class FC_Calculator
     }
 }
 
-public class Program
+public partial class Program
 {
-    public static void Main()
+    public static void PrintCriticalValues()
     {
         int N = 48;
         double confidenceLevel = 0.95;

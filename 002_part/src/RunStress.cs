@@ -2,9 +2,9 @@ using System;
 using System.IO;
 using System.Linq;
 
-public class RunStress
+public partial class RunStress
 {
-    public static void Run()
+    public static void RunFromFiles()
     {
         // Load data from external files
         double[] de = LoadDataFromFile("de.txt");
@@ -19,7 +19,7 @@ public class RunStress
         Console.WriteLine("STRESS performance factor: " + stResult);
     }
 
-    public static double[] LoadDataFromFile(string fileName)
+    public static double[] ReadValues(string fileName)
     {
         // Each line must hold exactly one number; a blank or non-numeric line makes double.Parse
         // throw, and parsing follows the current culture.

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-public class StressCalculator
+public partial class StressCalculator
 {
     public static double ST_test(double[] de, double[] dv)
     {
