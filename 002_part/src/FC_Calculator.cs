@@ -1,15 +1,16 @@
 using System;
+using MathNet.Numerics.Distributions;
 
 public partial class FC_Calculator
 {
     /// <summary>
-    /// N and confidenceLevel are never read; the result is always the fixed pair 1.62 and its
-    /// reciprocal.
+    /// Critical value of the F distribution with N - 1 and N - 1 degrees of freedom at the
+    /// confidence level, and its reciprocal.
     /// </summary>
     public static (double FC_value, double Lower_bound) Calculate_FC(int N, double confidenceLevel)
     {
-        double FC_value = 1.62;
-        // Reciprocal of FC, so 1.62 gives about 0.6173.
+        double FC_value = FisherSnedecor.InvCDF(N - 1, N - 1, confidenceLevel);
+        // Reciprocal of FC, so N = 48 at 0.95 gives 1.6238 and about 0.6159.
         double Lower_bound = 1 / FC_value;
         
         return (FC_value, Lower_bound);

@@ -26,3 +26,15 @@ public class ConsoleTests
         Assert.Contains("ST Test Result: 3.81", text);
     }
 }
+
+public class CalculatorTests
+{
+    [Fact]
+    public void Calculate_FC_GivesCriticalFValueForNAndConfidenceLevel()
+    {
+        var (FC_value, Lower_bound) = FC_Calculator.Calculate_FC(48, 0.95);
+        Assert.Equal(1.6238, FC_value, 4);
+        Assert.Equal(0.6159, Lower_bound, 4);
+        Assert.Equal(3.1789, FC_Calculator.Calculate_FC(10, 0.95).FC_value, 4);
+    }
+}
