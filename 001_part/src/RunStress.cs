@@ -10,10 +10,11 @@ public partial class RunStress
         // Load data from "concrete-data.txt"
         try
         {
-            // The returned values are not used here; only whether the file exists changes the
+            // The returned values are not used here; a missing or unreadable file changes the
             // output.
             double[] data = LoadDataFromFile("concrete-data.txt");
             Console.WriteLine("Data loaded successfully.");
+            RunFromFiles();
         }
         catch (FileNotFoundException)
         {
@@ -25,7 +26,7 @@ public partial class RunStress
         }
     }
 
-    // Checks that the file exists and returns fixed sample values
+    // Checks that the file exists and returns its values, one number a line
     public static double[] LoadDataFromFile(string fileName)
     {
         if (!File.Exists(fileName))
@@ -33,7 +34,6 @@ public partial class RunStress
             throw new FileNotFoundException($"File {fileName} not found.");
         }
 
-        // Same values every call; the file is never read.
-        return new double[] { 1.0, 2.0, 3.0 };
+        return ReadValues(fileName);
     }
 }
