@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using Xunit;
 
@@ -56,6 +57,23 @@ public class ConsoleTests
         Assert.Contains("Data loaded successfully.", text);
         string line = Array.Find(text.Split('\n'), l => l.StartsWith("STRESS performance factor: "));
         Assert.Equal(60, double.Parse(line.Substring("STRESS performance factor: ".Length)), 9);
+    }
+
+    [Fact]
+    public void Run_UnderCommaDecimalCulture_ReadsPointDecimals()
+    {
+        var culture = CultureInfo.CurrentCulture;
+        CultureInfo.CurrentCulture = new CultureInfo("de-DE");
+        try
+        {
+            string text = RunInTempDir(RunStress.Run,
+                GoodFiles[0], ("de.txt", "0.5\n1\n"), ("dv.txt", "1\n2\n")).Out;
+            Assert.Contains("STRESS performance factor: 0\n", text);
+        }
+        finally
+        {
+            CultureInfo.CurrentCulture = culture;
+        }
     }
 
     [Fact]

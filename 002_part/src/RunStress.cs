@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -22,9 +23,9 @@ public partial class RunStress
     public static double[] ReadValues(string fileName)
     {
         // Each line must hold exactly one number; a blank or non-numeric line makes double.Parse
-        // throw, and parsing follows the current culture.
+        // throw. Numbers use a decimal point whatever the current culture.
         return File.ReadAllLines(fileName)
-                   .Select(line => double.Parse(line))
+                   .Select(line => double.Parse(line, CultureInfo.InvariantCulture))
                    .ToArray();
     }
 }
