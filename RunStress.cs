@@ -12,7 +12,7 @@ public partial class RunStress
         {
             // The returned values are not used here; a missing or unreadable file changes the
             // output.
-            double[] data = LoadDataFromFile("concrete-data.txt");
+            LoadDataFromFile("concrete-data.txt");
             Console.WriteLine("Data loaded successfully.");
             RunFromFiles();
         }
